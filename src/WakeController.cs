@@ -17,6 +17,7 @@ namespace WakeOnLan.Controllers
     public class WakeController : Controller
     {
         // GET: Wake
+        [Route("")]
         public ActionResult Index()
         {
             var wvm = new WakeViewModel
