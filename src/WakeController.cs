@@ -32,7 +32,7 @@ namespace WakeOnLan.Controllers
         {
             // The file is reread on every request. A Machine element lacking Name, MAC, IP or MASK
             // makes the load throw.
-            var zml = XElement.Load(Server.MapPath("~/App_Data/Machines.xml")).Elements("Machine")
+            return XElement.Load(Server.MapPath("~/App_Data/Machines.xml")).Elements("Machine")
                 .Select(x => new Computer
                 {
                     Name = x.Element("Name").Value,
@@ -41,8 +41,6 @@ namespace WakeOnLan.Controllers
                     Subnet = x.Element("MASK").Value
                 })
                 .ToList();
-
-            return zml;
         }
 
         [Route("{machine}")]
