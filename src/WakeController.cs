@@ -48,10 +48,10 @@ namespace WakeOnLan.Controllers
         {
             machine = machine.ToLower().Trim();
 
-          // Names match ignoring case and surrounding spaces. SingleOrDefault throws if two
-          // entries in the file share a name under that rule.
-          var search = GetMachines().SingleOrDefault(x => x.Name.ToLower().Trim() == machine);
-          var wvm = new WakeViewModel { };
+            // Names match ignoring case and surrounding spaces. SingleOrDefault throws if two
+            // entries in the file share a name under that rule.
+            var search = GetMachines().SingleOrDefault(x => x.Name.ToLower().Trim() == machine);
+            var wvm = new WakeViewModel { };
 
             if (search != null)
             {
