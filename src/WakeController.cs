@@ -51,7 +51,7 @@ namespace WakeOnLan.Controllers
             // Names match ignoring case and surrounding spaces. SingleOrDefault throws if two
             // entries in the file share a name under that rule.
             var search = GetMachines().SingleOrDefault(x => x.Name.ToLower().Trim() == machine);
-            var wvm = new WakeViewModel { };
+            var wvm = new WakeViewModel();
 
             if (search != null)
             {
